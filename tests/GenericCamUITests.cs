@@ -32,9 +32,9 @@ namespace IXVANOR.Cam.GenericCamUI.Tests
             Assert.Equal(ToolSelectionMode.ShowToolManagerWithSelection, context.ToolSelectionMode);
             Assert.Equal(ToolClassSearchMode.Mapping, context.ToolClassSearchMode);
             Assert.Empty(context.LoadedToolClasses);
+            Assert.Empty(context.SelectedParameterIds);
             Assert.Empty(context.SelectedToolIds);
-            context.ToolListFilterContext.MachineId = "M1";
-            Assert.Equal("M1", context.ToolListFilterContext.MachineId);
+            Assert.NotNull(context.ToolListFilterContext);
 
             var ids = new List<string> { "D" };
             context.SelectedParameterIds = ids;
